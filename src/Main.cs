@@ -84,6 +84,9 @@ namespace PrerequisiteCheck
             // This link is attached whatever the vendor. The row that shows it is made visible
             // only for ATI in the kNoDriverFound state.
             amdDriverLinkLabel.Links.Add(0, kAmdDriverDownloaderUrl.Length, kAmdDriverDownloaderUrl);
+            codecPackLinkLabel.Links.Add(0, kHDSupportURLATI.Length, kHDSupportURLATI);
+            kliteLinkLabel.Links.Add(0, kHDSupportURLG.Length, kHDSupportURLG);
+            infoLinkLabel.Links.Add(0, kHDSupportURLG.Length, kHDSupportURLG);
 
             // These three results mean CUDA cannot be used at all. Any other value, including a
             // driver or codec warning, commits to CUDA.

@@ -117,22 +117,44 @@ namespace PrerequisiteCheck.Tests
             Assert.InRange(form.Height, expected - 4, expected + 4);
         }
 
-        [Fact]
-        public void DownloadLink_PollsUntilTheProbeChangesThenRedraws()
+        /// <summary>
+        /// Clicks a link and checks that its URL was handed to Process.Start: Mono's cannot hand a
+        /// URL to a browser and throws Win32Exception, where a missing URL throws another.
+        /// </summary>
+        private void ClickAndCheckUrl(string linkLabel, string urlConstant)
         {
-            Start("kGpu_CUDA=kNoDriverFound");
+            Exception thrown = Click(linkLabel);
+            Assert.True(thrown == null || thrown is Win32Exception, thrown?.ToString());
+            Assert.Equal(typeof(Main).GetField(urlConstant, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null),
+                Get<LinkLabel>(linkLabel).Links[0].LinkData);
+        }
+
+        [Theory]
+        [InlineData("kGpu_CUDA=kNoDriverFound", "driverLinkLabel", "kHDSupportURLG")]
+        [InlineData("kGpu_CUDA=kNoAmdCodecs", "codecPackLinkLabel", "kHDSupportURLATI")]
+        [InlineData("kGpu_CUDA=kNoKLite", "kliteLinkLabel", "kHDSupportURLG")]
+        public void DownloadLink_PollsUntilTheProbeChangesThenRedraws(string state, string linkLabel, string urlConstant)
+        {
+            Start(state);
             Timer refreshTimer = Get<Timer>("refreshTimer");
 
-            // Mono's Process.Start cannot hand a URL to a browser and throws Win32Exception.
-            Exception thrown = Click("driverLinkLabel");
-            Assert.True(thrown == null || thrown is Win32Exception, thrown?.ToString());
+            ClickAndCheckUrl(linkLabel, urlConstant);
             Assert.True(refreshTimer.Enabled);
 
             File.WriteAllText(stateFile, "kGpu_CUDA=kReady");
             PumpUntil(() => !refreshTimer.Enabled);
             Assert.False(refreshTimer.Enabled);
             Assert.Equal(string.Format(StringResources.DriversUpToDate_template, "NVIDIA"), Get<Label>("driverLabel").Text);
-            Assert.False(Get<LinkLabel>("driverLinkLabel").Visible);
+            Assert.False(Get<LinkLabel>(linkLabel).Visible);
+        }
+
+        [Fact]
+        public void InfoLink_OpensItsUrlWithoutPolling()
+        {
+            Start("kGpu_CUDA=kNoDriverFound");
+
+            ClickAndCheckUrl("infoLinkLabel", "kHDSupportURLG");
+            Assert.False(Get<Timer>("refreshTimer").Enabled);
         }
 
         [Fact]
