@@ -59,20 +59,25 @@ namespace PrerequisiteCheck.Tests
             return (T)typeof(Main).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        /// <summary>Clicks a link label's first link and returns what its handler threw.</summary>
-        private Exception Click(string linkLabel)
+        /// <summary>
+        /// Clicks a link label's first link and checks that its URL was handed to Process.Start:
+        /// Mono's cannot hand a URL to a browser and throws Win32Exception, where a missing URL
+        /// throws another.
+        /// </summary>
+        private void ClickAndCheckUrl(string linkLabel, string urlConstant)
         {
             LinkLabel label = Get<LinkLabel>(linkLabel);
             MethodInfo onLinkClicked = typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
             try
             {
                 onLinkClicked.Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) });
-                return null;
             }
             catch (TargetInvocationException e)
             {
-                return e.InnerException;
+                Assert.True(e.InnerException is Win32Exception, e.InnerException.ToString());
             }
+            Assert.Equal(typeof(Main).GetField(urlConstant, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null),
+                label.Links[0].LinkData);
         }
 
         [Fact]
@@ -115,18 +120,6 @@ namespace PrerequisiteCheck.Tests
                 .Select(row => Get<Label>(row + "Label")).Where(label => label.Visible).Max(label => label.Bottom);
             int expected = lastBottom + (Get<Label>("noteLabel").Text == "" ? 118 : 153);
             Assert.InRange(form.Height, expected - 4, expected + 4);
-        }
-
-        /// <summary>
-        /// Clicks a link and checks that its URL was handed to Process.Start: Mono's cannot hand a
-        /// URL to a browser and throws Win32Exception, where a missing URL throws another.
-        /// </summary>
-        private void ClickAndCheckUrl(string linkLabel, string urlConstant)
-        {
-            Exception thrown = Click(linkLabel);
-            Assert.True(thrown == null || thrown is Win32Exception, thrown?.ToString());
-            Assert.Equal(typeof(Main).GetField(urlConstant, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null),
-                Get<LinkLabel>(linkLabel).Links[0].LinkData);
         }
 
         [Theory]
