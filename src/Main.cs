@@ -187,6 +187,9 @@ namespace PrerequisiteCheck
                         codecPackLabel.Visible = false;
                         codecPackLinkLabel.Visible = false;
                         codecPackPictureBox.Visible = false;
+                        kliteLabel.Visible = false;
+                        kliteLinkLabel.Visible = false;
+                        klitePictureBox.Visible = false;
                         kliteNoteLabel.Visible = false;
                         // An empty note selects the smaller margin in FitHeight.
                         noteLabel.Text = "";
