@@ -430,7 +430,7 @@ namespace PrerequisiteCheck
             // that is read and written.
             Regedit.WriteValue(false,
                 Programs.GetRegKey(Programs.ID.FreeStudio),
-                ((Defs.PN)Defs.PN.ShowPrerequisiteForm).ToString(),
+                Defs.PN.ShowPrerequisiteForm.ToString(),
                 checkBox1.Checked ? 1 : 0);
         }
 
