@@ -162,25 +162,25 @@ namespace PrerequisiteCheck
                 case SystemHelper.ETranscoderAvailability.kUnsupported:
                 case SystemHelper.ETranscoderAvailability.kUnknown:
                     {
-                        int imageWidthOffset = 0;
+                        int imageTopOffset = 0;
                         // dpiX comes from the base form. Only the vertical nudge of the icon
                         // differs between the two branches.
                         if (dpiX > 96)
                         {
                             accelerationLabel.Text = string.Format("{0}\n{1}", StringResources.GpuAccelerationNotSupported, StringResources.AccelerationNotAvailable);
-                            imageWidthOffset = 1;
+                            imageTopOffset = 1;
                         }
                         else
                         {
                             accelerationLabel.Text = string.Format("{0}\n{1}", StringResources.GpuAccelerationNotSupported, StringResources.AccelerationNotAvailable);
-                            imageWidthOffset = -4;
+                            imageTopOffset = -4;
                         }
 
                         accelerationPictureBox.Image = PrerequisiteCheck.Properties.Resources.Warning;
                         // Centres the icon vertically on the label, then applies the nudge.
                         // Example: icon height 32, label height 16, label Top 100 and offset -4
                         // give 100 - 8 - 4 = 88.
-                        accelerationPictureBox.Top = accelerationLabel.Top - (accelerationPictureBox.Height - accelerationLabel.Height) / 2 + imageWidthOffset;
+                        accelerationPictureBox.Top = accelerationLabel.Top - (accelerationPictureBox.Height - accelerationLabel.Height) / 2 + imageTopOffset;
                         driverLabel.Visible = false;
                         driverLinkLabel.Visible = false;
                         driverPictureBox.Visible = false;
