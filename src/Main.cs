@@ -45,7 +45,7 @@ namespace PrerequisiteCheck
         private System.Windows.Forms.PictureBox driverPictureBox;
         private System.Windows.Forms.PictureBox codecPackPictureBox;
         private System.Windows.Forms.Label noteLabel;
-        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.CheckBox showPrerequisiteFormCheckBox;
         private System.Windows.Forms.PictureBox klitePictureBox;
         private System.Windows.Forms.LinkLabel kliteLinkLabel;
         private System.Windows.Forms.Label kliteLabel;
@@ -423,7 +423,7 @@ namespace PrerequisiteCheck
             Process.Start(e.Link.LinkData as string);
         }
 
-        void checkBox1_CheckedChanged(object sender, EventArgs e)
+        void OnShowPrerequisiteFormCheckBoxCheckedChanged(object sender, EventArgs e)
         {
             // Stores 1 or 0 under the FreeStudio program key. The value name is the enum member
             // name of ShowPrerequisiteForm, so renaming that member changes the registry value
@@ -431,7 +431,7 @@ namespace PrerequisiteCheck
             Regedit.WriteValue(false,
                 Programs.GetRegKey(Programs.ID.FreeStudio),
                 Defs.PN.ShowPrerequisiteForm.ToString(),
-                checkBox1.Checked ? 1 : 0);
+                showPrerequisiteFormCheckBox.Checked ? 1 : 0);
         }
 
         protected override void Dispose(bool disposing)
@@ -463,7 +463,7 @@ namespace PrerequisiteCheck
             this.codecPackPictureBox = new System.Windows.Forms.PictureBox();
             this.driverPictureBox = new System.Windows.Forms.PictureBox();
             this.accelerationPictureBox = new System.Windows.Forms.PictureBox();
-            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.showPrerequisiteFormCheckBox = new System.Windows.Forms.CheckBox();
             this.klitePictureBox = new System.Windows.Forms.PictureBox();
             this.kliteLinkLabel = new System.Windows.Forms.LinkLabel();
             this.kliteLabel = new System.Windows.Forms.Label();
@@ -578,12 +578,12 @@ namespace PrerequisiteCheck
             this.accelerationPictureBox.Name = "kncfND423";
             this.accelerationPictureBox.TabStop = false;
             // 
-            // checkBox1
+            // showPrerequisiteFormCheckBox
             // 
-            resources.ApplyResources(this.checkBox1, "checkBox1");
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.UseVisualStyleBackColor = true;
-            this.checkBox1.CheckedChanged += new System.EventHandler(checkBox1_CheckedChanged);
+            resources.ApplyResources(this.showPrerequisiteFormCheckBox, "checkBox1");
+            this.showPrerequisiteFormCheckBox.Name = "checkBox1";
+            this.showPrerequisiteFormCheckBox.UseVisualStyleBackColor = true;
+            this.showPrerequisiteFormCheckBox.CheckedChanged += new System.EventHandler(OnShowPrerequisiteFormCheckBoxCheckedChanged);
             // 
             // klitePictureBox
             // 
@@ -634,7 +634,7 @@ namespace PrerequisiteCheck
             this.Controls.Add(this.amdDriverLinkLabel);
             this.Controls.Add(this.amdDriverLabel);
             this.Controls.Add(this.kliteNoteLabel);
-            this.Controls.Add(this.checkBox1);
+            this.Controls.Add(this.showPrerequisiteFormCheckBox);
             this.Controls.Add(this.closeButton);
             this.Controls.Add(this.kliteLinkLabel);
             this.Controls.Add(this.infoLinkLabel);

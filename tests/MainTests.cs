@@ -170,7 +170,7 @@ namespace PrerequisiteCheck.Tests
         public void CheckBox_StoresOneOrZeroUnderShowPrerequisiteForm()
         {
             Start("kGpu_CUDA=kReady");
-            CheckBox checkBox = Get<CheckBox>("checkBox1");
+            CheckBox checkBox = Get<CheckBox>("showPrerequisiteFormCheckBox");
             string key = Programs.GetRegKey(Programs.ID.FreeStudio);
 
             checkBox.Checked = true;
